@@ -25,6 +25,7 @@ internal partial class Module
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    [System.Runtime.InteropServices.DllImport("msvcr80.dll")]
     public static extern unsafe void delete
     (
         void* p0
@@ -32,6 +33,7 @@ internal partial class Module
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    [System.Runtime.InteropServices.DllImport("msvcr80.dll")]
     public static extern unsafe void DeleteArray
     (
         void* p0
@@ -56,6 +58,7 @@ internal partial class Module
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    [System.Runtime.InteropServices.DllImport("msvcr80.dll")]
     public static extern unsafe void* NewArray
     (
         uint p0
@@ -63,6 +66,7 @@ internal partial class Module
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    [System.Runtime.InteropServices.DllImport("msvcr80.dll")]
     public static extern unsafe void* @new
     (
         uint p0
@@ -78,6 +82,7 @@ internal partial class Module
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    [System.Runtime.InteropServices.DllImport("msvcr80.dll")]
     public static extern unsafe int fclose
     (
         _iobuf* p0
@@ -85,6 +90,7 @@ internal partial class Module
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    [System.Runtime.InteropServices.DllImport("msvcr80.dll")]
     public static extern unsafe uint fread
     (
         void* p0,
@@ -95,6 +101,7 @@ internal partial class Module
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    [System.Runtime.InteropServices.DllImport("msvcr80.dll")]
     public static extern unsafe int fgetpos
     (
         _iobuf* p0,
@@ -103,6 +110,7 @@ internal partial class Module
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    [System.Runtime.InteropServices.DllImport("msvcr80.dll")]
     public static extern unsafe int fseek
     (
         _iobuf* p0,
@@ -112,6 +120,7 @@ internal partial class Module
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    [System.Runtime.InteropServices.DllImport("msvcr80.dll")]
     public static extern unsafe _iobuf* fopen
     (
         sbyte* p0,
@@ -120,6 +129,7 @@ internal partial class Module
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    [System.Runtime.InteropServices.DllImport("msvcr80.dll")]
     public static extern unsafe sbyte* itoa
     (
         int p0,
@@ -129,6 +139,7 @@ internal partial class Module
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    [System.Runtime.InteropServices.DllImport("msvcr80.dll")]
     public static extern unsafe uint strlen
     (
         sbyte* p0
@@ -136,6 +147,7 @@ internal partial class Module
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    [System.Runtime.InteropServices.DllImport("msvcp80.dll")]
     public static extern unsafe void ThrowOutOfRange
     (
         std._String_base* p0
@@ -143,6 +155,7 @@ internal partial class Module
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    [System.Runtime.InteropServices.DllImport("msvcr80.dll")]
     public static extern unsafe void* memcpy
     (
         void* p0,
@@ -197,6 +210,7 @@ internal partial class Module
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    [System.Runtime.InteropServices.DllImport("msvcp80.dll")]
     public static extern unsafe void ThrowLengthError
     (
         std._String_base* p0
@@ -204,6 +218,7 @@ internal partial class Module
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    [System.Runtime.InteropServices.DllImport("msvcr80.dll")]
     public static extern unsafe void* memmove
     (
         void* p0,
@@ -213,6 +228,7 @@ internal partial class Module
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    [System.Runtime.InteropServices.DllImport("msvcr80.dll")]
     public static extern unsafe void* NewDebug
     (
         uint p0,
@@ -223,6 +239,7 @@ internal partial class Module
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    [System.Runtime.InteropServices.DllImport("msvcr80.dll")]
     public static extern unsafe void free
     (
         void* p0
@@ -234,6 +251,7 @@ internal partial class Module
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    [System.Runtime.InteropServices.DllImport("gdi32.dll")]
     public static extern unsafe int SwapBuffers
     (
         HDC__* p0
@@ -245,10 +263,12 @@ internal partial class Module
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    [System.Runtime.InteropServices.DllImport("opengl32.dll")]
     public static extern void glEnd();
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    [System.Runtime.InteropServices.DllImport("opengl32.dll")]
     public static extern void glVertex3f
     (
         float p0,
@@ -258,6 +278,7 @@ internal partial class Module
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    [System.Runtime.InteropServices.DllImport("opengl32.dll")]
     public static extern void glBegin
     (
         uint p0
@@ -269,6 +290,7 @@ internal partial class Module
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    [System.Runtime.InteropServices.DllImport("opengl32.dll")]
     public static extern void glClear
     (
         uint p0
@@ -276,6 +298,7 @@ internal partial class Module
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    [System.Runtime.InteropServices.DllImport("glu32.dll")]
     public static extern void gluLookAt
     (
         double p0,
@@ -291,6 +314,7 @@ internal partial class Module
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    [System.Runtime.InteropServices.DllImport("opengl32.dll")]
     public static extern void glOrtho
     (
         double p0,
@@ -303,10 +327,12 @@ internal partial class Module
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    [System.Runtime.InteropServices.DllImport("opengl32.dll")]
     public static extern void glLoadIdentity();
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    [System.Runtime.InteropServices.DllImport("opengl32.dll")]
     public static extern void glMatrixMode
     (
         uint p0
@@ -314,6 +340,7 @@ internal partial class Module
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    [System.Runtime.InteropServices.DllImport("opengl32.dll")]
     public static extern void glViewport
     (
         int p0,
@@ -324,6 +351,7 @@ internal partial class Module
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    [System.Runtime.InteropServices.DllImport("gdi32.dll")]
     public static extern unsafe int SetPixelFormat
     (
         HDC__* p0,
@@ -343,6 +371,7 @@ internal partial class Module
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    [System.Runtime.InteropServices.DllImport("gdi32.dll")]
     public static extern unsafe int ChoosePixelFormat
     (
         HDC__* p0,
@@ -351,6 +380,7 @@ internal partial class Module
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    [System.Runtime.InteropServices.DllImport("msvcr80.dll")]
     public static extern unsafe int fflush
     (
         _iobuf* p0
@@ -358,6 +388,7 @@ internal partial class Module
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    [System.Runtime.InteropServices.DllImport("user32.dll")]
     public static extern unsafe int DispatchMessageA
     (
         tagMSG* p0
@@ -365,6 +396,7 @@ internal partial class Module
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    [System.Runtime.InteropServices.DllImport("user32.dll")]
     public static extern unsafe int TranslateMessage
     (
         tagMSG* p0
@@ -372,6 +404,7 @@ internal partial class Module
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    [System.Runtime.InteropServices.DllImport("user32.dll")]
     public static extern unsafe int GetMessageA
     (
         tagMSG* p0,
@@ -393,6 +426,7 @@ internal partial class Module
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    [System.Runtime.InteropServices.DllImport("user32.dll")]
     public static extern unsafe int UpdateWindow
     (
         HWND__* p0
@@ -400,6 +434,7 @@ internal partial class Module
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    [System.Runtime.InteropServices.DllImport("user32.dll")]
     public static extern unsafe int ShowWindow
     (
         HWND__* p0,
@@ -408,6 +443,7 @@ internal partial class Module
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    [System.Runtime.InteropServices.DllImport("user32.dll")]
     public static extern unsafe HWND__* CreateWindowExA
     (
         uint p0,
@@ -426,6 +462,7 @@ internal partial class Module
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    [System.Runtime.InteropServices.DllImport("user32.dll")]
     public static extern unsafe ushort RegisterClassA
     (
         tagWNDCLASSA* p0
@@ -433,6 +470,7 @@ internal partial class Module
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    [System.Runtime.InteropServices.DllImport("gdi32.dll")]
     public static extern unsafe void* GetStockObject
     (
         int p0
@@ -440,6 +478,7 @@ internal partial class Module
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    [System.Runtime.InteropServices.DllImport("user32.dll")]
     public static extern unsafe HICON__* LoadCursorA
     (
         HINSTANCE__* p0,
@@ -448,6 +487,7 @@ internal partial class Module
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    [System.Runtime.InteropServices.DllImport("kernel32.dll")]
     public static extern unsafe HINSTANCE__* GetModuleHandleA
     (
         sbyte* p0
@@ -455,6 +495,7 @@ internal partial class Module
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    [System.Runtime.InteropServices.DllImport("user32.dll")]
     public static extern unsafe int DefWindowProcA
     (
         HWND__* p0,
@@ -465,6 +506,7 @@ internal partial class Module
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    [System.Runtime.InteropServices.DllImport("user32.dll")]
     public static extern void PostQuitMessage
     (
         int p0
@@ -472,6 +514,7 @@ internal partial class Module
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    [System.Runtime.InteropServices.DllImport("user32.dll")]
     public static extern unsafe int ReleaseDC
     (
         HWND__* p0,
@@ -480,6 +523,7 @@ internal partial class Module
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    [System.Runtime.InteropServices.DllImport("opengl32.dll")]
     public static extern unsafe int wglDeleteContext
     (
         HGLRC__* p0
@@ -487,6 +531,7 @@ internal partial class Module
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    [System.Runtime.InteropServices.DllImport("user32.dll")]
     public static extern unsafe int DestroyWindow
     (
         HWND__* p0
@@ -494,6 +539,7 @@ internal partial class Module
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    [System.Runtime.InteropServices.DllImport("user32.dll")]
     public static extern unsafe int EndPaint
     (
         HWND__* p0,
@@ -502,6 +548,7 @@ internal partial class Module
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    [System.Runtime.InteropServices.DllImport("user32.dll")]
     public static extern unsafe HDC__* BeginPaint
     (
         HWND__* p0,
@@ -510,6 +557,7 @@ internal partial class Module
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    [System.Runtime.InteropServices.DllImport("user32.dll")]
     public static extern unsafe int InvalidateRect
     (
         HWND__* p0,
@@ -543,6 +591,7 @@ internal partial class Module
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    [System.Runtime.InteropServices.DllImport("opengl32.dll")]
     public static extern unsafe int wglMakeCurrent
     (
         HDC__* p0,
@@ -551,6 +600,7 @@ internal partial class Module
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    [System.Runtime.InteropServices.DllImport("opengl32.dll")]
     public static extern unsafe HGLRC__* wglCreateContext
     (
         HDC__* p0
@@ -558,6 +608,7 @@ internal partial class Module
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    [System.Runtime.InteropServices.DllImport("user32.dll")]
     public static extern unsafe HDC__* GetDC
     (
         HWND__* p0

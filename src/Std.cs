@@ -1,0 +1,187 @@
+internal partial class Module
+{
+    public static uint gz = uint.MaxValue;
+
+    public static uint hx = uint.MaxValue;
+
+    public unsafe static void te
+    (
+        std.c* this_,
+        uint _Newsize
+    )
+    {
+        sbyte zero = 0;
+        (*(int*)((nint)this_ + (nint)20)) = (int)_Newsize;
+        AssignChar((sbyte*)((nint)StringPtr(this_) + (int)_Newsize), &zero);
+    }
+
+    public unsafe static void tj
+    (
+        std.bf* this_,
+        uint _Newsize
+    )
+    {
+        sbyte zero = 0;
+        (*(int*)((nint)this_ + (nint)20)) = (int)_Newsize;
+        AssignChar((sbyte*)((nint)DebugStringPtr(this_) + (int)_Newsize), &zero);
+    }
+
+    public unsafe static void to
+    (
+        std.c* this_,
+        uint _Newsize,
+        uint _Oldlen
+    )
+    {
+        uint newres = _Newsize | 15u;
+        if (StringMaxSize(this_) < newres)
+        {
+            newres = _Newsize;
+        }
+        sbyte* ptr = AllocatorAllocate((std.bd*)this_, newres + 1u, null);
+        if (0u < _Oldlen)
+        {
+            CopyChars(ptr, StringPtr(this_), _Oldlen);
+        }
+        StringTidy(this_, true);
+        (*(int*)((nint)this_ + (nint)4)) = (int)ptr;
+        (*(int*)((nint)this_ + (nint)24)) = (int)newres;
+        te(this_, _Oldlen);
+    }
+
+    public unsafe static void tr
+    (
+        std.bf* this_,
+        uint _Newsize,
+        uint _Oldlen
+    )
+    {
+        uint newres = _Newsize | 15u;
+        if (DebugStringMaxSize(this_) < newres)
+        {
+            newres = _Newsize;
+        }
+        sbyte* ptr = (sbyte*)NewDebug(newres + 1u, null, null, 0);
+        if (0u < _Oldlen)
+        {
+            CopyChars(ptr, DebugStringPtr(this_), _Oldlen);
+        }
+        DebugStringTidy(this_, true);
+        (*(int*)((nint)this_ + (nint)4)) = (int)ptr;
+        (*(int*)((nint)this_ + (nint)24)) = (int)newres;
+        tj(this_, _Oldlen);
+    }
+
+    public unsafe static std.c* sg
+    (
+        std.c* this_,
+        sbyte* _Ptr,
+        uint _Count
+    )
+    {
+        if (StringInside(this_, _Ptr))
+        {
+            return StringAppend(this_, this_, (uint)((nint)_Ptr - (nint)StringPtr(this_)), _Count);
+        }
+        if ((uint)((int)gz - (*(int*)((nint)this_ + (nint)20))) <= _Count)
+        {
+            ThrowLengthError((std._String_base*)this_);
+        }
+        if (0u < _Count)
+        {
+            uint n = (uint)(*(int*)((nint)this_ + (nint)20)) + _Count;
+            if (StringGrow(this_, n, false))
+            {
+                CopyChars((sbyte*)((nint)StringPtr(this_) + (*(int*)((nint)this_ + (nint)20))), _Ptr, _Count);
+                te(this_, n);
+            }
+        }
+        return this_;
+    }
+
+    public unsafe static std.c* sh
+    (
+        std.c* this_,
+        sbyte* _Ptr,
+        uint _Count
+    )
+    {
+        if (StringInside(this_, _Ptr))
+        {
+            return StringAssign(this_, this_, (uint)((nint)_Ptr - (nint)StringPtr(this_)), _Count);
+        }
+        if (StringGrow(this_, _Count, true))
+        {
+            CopyChars(StringPtr(this_), _Ptr, _Count);
+            te(this_, _Count);
+        }
+        return this_;
+    }
+
+    [System.Runtime.CompilerServices.SpecialName]
+    public unsafe static std.bf* sa
+    (
+        std.bf* this_,
+        std.bf* _Right
+    )
+    {
+        DebugStringValConstruct((std.bi*)this_, (std.be*)_Right);
+        DebugStringTidy(this_, false);
+        DebugStringAssign(this_, _Right, 0u, hx);
+        return this_;
+    }
+
+    public unsafe static void nr
+    (
+        int _Ptr
+    )
+    {
+        (*(int*)((nint)_Ptr + (nint)4)) = (*(int*)((nint)_Ptr + (nint)4)) + 1;
+    }
+
+    public unsafe static uint* ua
+    (
+        std.l _First,
+        std.l _Last,
+        uint* _Dest,
+        std.o* _Al
+    )
+    {
+        for (; IteratorNotEquals(&_First, &_Last); IteratorIncrement(&_First))
+        {
+            UintAllocatorConstructValue(_Al, _Dest, IteratorValue(&_First));
+            _Dest = (uint*)((nint)_Dest + (nint)4);
+        }
+        return _Dest;
+    }
+
+    public unsafe static void ty
+    (
+        uint* _First,
+        uint* _Last,
+        std.o* _Al
+    )
+    {
+        DestroyRange(_First, _Last, _Al, PtrCategory(&_First, &_Last));
+    }
+
+    public unsafe static void sy
+    (
+        std.bg* this_
+    )
+    {
+        ThrowLengthError((std._String_base*)this_);
+    }
+
+    [System.Runtime.CompilerServices.SpecialName]
+    public unsafe static std.c* StringConstruct
+    (
+        std.c* this_,
+        sbyte* _Ptr
+    )
+    {
+        StringTidy(this_, false);
+        StringAssign(this_, _Ptr);
+        return this_;
+    }
+}
