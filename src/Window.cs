@@ -23,11 +23,20 @@ internal partial class Module
         string[] args
     )
     {
-        sbyte* name = Literal(args.Length > 0 ? args[0] : "model.tm");
-        sbyte* lpCmdLine = (sbyte*)NewArray(StringLength(name) + 1u);
-        CopyChars(lpCmdLine, name, StringLength(name) + 1u);
-        System.Runtime.InteropServices.Marshal.FreeHGlobal((nint)name);
-        return WinMain(GetModuleHandleA(null), null, lpCmdLine, 1);
+        return WinMain(GetModuleHandleA(null), null, HeapText(args.Length > 0 ? args[0] : "model.tm"), 1);
+    }
+
+    // A copy of the text in the program heap, for an object that keeps it.
+    public unsafe static sbyte* HeapText
+    (
+        string text
+    )
+    {
+        sbyte* literal = Literal(text);
+        sbyte* @return = (sbyte*)NewArray(StringLength(literal) + 1u);
+        CopyChars(@return, literal, StringLength(literal) + 1u);
+        System.Runtime.InteropServices.Marshal.FreeHGlobal((nint)literal);
+        return @return;
     }
 
     public unsafe static int WinMain
