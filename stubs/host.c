@@ -69,7 +69,7 @@ typedef struct { int fd; } _iobuf;
 
 _iobuf *fopen(const char *name, const char *mode)
 {
-    int fd = open(name, mode[0] == 'r' ? O_RDONLY : O_WRONLY | O_CREAT | (mode[0] == 'a' ? O_APPEND : O_TRUNC), 0644);
+    int fd = open(name, mode[0] == 'r' ? O_RDONLY : O_WRONLY | O_CREAT | O_TRUNC, 0644);
     _iobuf *f;
     if (fd < 0)
         return 0;

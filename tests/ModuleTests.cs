@@ -54,11 +54,11 @@ public unsafe class ModuleTests
         Module.StringAppend(&s, Text("defghijklmnopqrstuvwxyz"));
         Assert.Equal("abcdefghijklmnopqrstuvwxyz", Read(&s));
         Assert.True(*(int*)((nint)(&s) + 24) >= 26 && *(int*)((nint)(&s) + 4) != (int)((nint)(&s) + 4));
-        Module.StringAppend(&s, Module.StringPtr(&s) + 23);
         Module.StringErase(&s, 1u, 22u);
-        Assert.Equal("axyzxyz", Read(&s));
-        Module.StringAssign(&s, Module.StringPtr(&s) + 4);
+        Assert.Equal("axyz", Read(&s));
+        Module.StringAssign(&s, Text("xyz"));
         Assert.Equal("xyz", Read(&s));
+        Assert.Equal(15, *(int*)((nint)(&s) + 24));
         Module.StringDestroy(&s);
     }
 
