@@ -97,7 +97,7 @@ internal partial class Module
         return this_;
     }
 
-    public unsafe static void oy
+    public unsafe static void BaseAutomatStep
     (
         BaseAutomat* this_,
         BaseEvent* E
@@ -135,7 +135,7 @@ internal partial class Module
         return this_;
     }
 
-    public unsafe static void pk
+    public unsafe static void DescriptedEventDestroy
     (
         DescriptedEvent* this_
     )
@@ -249,7 +249,7 @@ internal partial class Module
         return this_;
     }
 
-    public unsafe static void qb
+    public unsafe static void LoggedAutomatDestroy
     (
         LoggedAutomat* this_
     )
@@ -324,7 +324,7 @@ internal partial class Module
         return this_;
     }
 
-    public unsafe static void qt
+    public unsafe static void TmLoaderAutomatLoad
     (
         TmLoaderAutomat* this_
     )
@@ -363,7 +363,7 @@ internal partial class Module
         ((delegate*<BaseLogger*, std.c*, int>)Slot(logger, 13))(logger, &comment);
     }
 
-    public unsafe static void qu
+    public unsafe static void TmLoaderAutomatUnload
     (
         TmLoaderAutomat* this_
     )
@@ -419,7 +419,7 @@ internal partial class Module
     )
     {
         VectorTidy((std.bg*)((nint)this_ + (nint)80));
-        qb((LoggedAutomat*)this_);
+        LoggedAutomatDestroy((LoggedAutomat*)this_);
     }
 
     [System.Runtime.CompilerServices.SpecialName]

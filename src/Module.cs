@@ -726,7 +726,7 @@ internal partial class Module
         std._DebugHeapString* _Right
     )
     {
-        sa((std.bf*)this_, (std.bf*)_Right);
+        DebugStringConstruct((std.bf*)this_, (std.bf*)_Right);
         return this_;
     }
 
@@ -738,7 +738,7 @@ internal partial class Module
     )
     {
         (*(int*)_Left) = *(int*)_Right;
-        nr(*(int*)_Left);
+        LocaleAddRef(*(int*)_Left);
         return _Left;
     }
 
@@ -755,7 +755,7 @@ internal partial class Module
         BaseEvent* E
     )
     {
-        oy(this_, E);
+        BaseAutomatStep(this_, E);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -831,7 +831,7 @@ internal partial class Module
 
     public unsafe static void TmLoaderAutomatDestroy(TmLoaderAutomat* this_)
     {
-        qb((LoggedAutomat*)this_);
+        LoggedAutomatDestroy((LoggedAutomat*)this_);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -864,14 +864,14 @@ internal partial class Module
         {
             case 8:
             {
-                qt(this_);
+                TmLoaderAutomatLoad(this_);
                 (*(sbyte*)((nint)this_ + (nint)92)) = 1;
                 break;
             }
 
             case 9:
             {
-                qu(this_);
+                TmLoaderAutomatUnload(this_);
                 (*(sbyte*)((nint)this_ + (nint)92)) = 0;
                 break;
             }
@@ -984,7 +984,7 @@ internal partial class Module
         TmPartAutomat* this_
     )
     {
-        qb((LoggedAutomat*)this_);
+        LoggedAutomatDestroy((LoggedAutomat*)this_);
     }
 
     public unsafe static void TmModelEventDestroy
@@ -992,7 +992,7 @@ internal partial class Module
         TmModelEvent* this_
     )
     {
-        pk((DescriptedEvent*)this_);
+        DescriptedEventDestroy((DescriptedEvent*)this_);
     }
 
     public unsafe static void StringDestroy
@@ -1123,7 +1123,7 @@ internal partial class Module
         std.c* _Right
     )
     {
-        std.c* @return = StringAppend(this_, _Right, 0u, gz);
+        std.c* @return = StringAppend(this_, _Right, 0u, StringNpos);
         return @return;
     }
 
@@ -1133,7 +1133,7 @@ internal partial class Module
         sbyte* _Ptr
     )
     {
-        std.c* @return = sg(this_, _Ptr, StringLength(_Ptr));
+        std.c* @return = StringAppend(this_, _Ptr, StringLength(_Ptr));
         return @return;
     }
 
@@ -1143,7 +1143,7 @@ internal partial class Module
         std.c* _Right
     )
     {
-        std.c* @return = StringAssign(this_, _Right, 0u, gz);
+        std.c* @return = StringAssign(this_, _Right, 0u, StringNpos);
         return @return;
     }
 
@@ -1166,7 +1166,7 @@ internal partial class Module
         }
         if ((nint)this_ == (nint)_Right)
         {
-            StringErase(this_, _Roff + n, gz);
+            StringErase(this_, _Roff + n, StringNpos);
             StringErase(this_, 0u, _Roff);
         }
         else
@@ -1174,7 +1174,7 @@ internal partial class Module
             if (StringGrow(this_, n, true))
             {
                 CopyChars((sbyte*)(StringPtr(this_)), (sbyte*)((nint)StringConstPtr(_Right) + (int)_Roff), n);
-                te(this_, n);
+                StringSetSize(this_, n);
             }
         }
         std.c* @return = this_;
@@ -1187,7 +1187,7 @@ internal partial class Module
         sbyte* _Ptr
     )
     {
-        std.c* @return = sh(this_, _Ptr, StringLength(_Ptr));
+        std.c* @return = StringAssign(this_, _Ptr, StringLength(_Ptr));
         return @return;
     }
 
@@ -1219,7 +1219,7 @@ internal partial class Module
             AllocatorDeallocate((std.bd*)this_, StringPtr(this_), (uint)((*(int*)((nint)this_ + (nint)24)) + 1));
         }
         (*(int*)((nint)this_ + (nint)24)) = 15;
-        te(this_, 0u);
+        StringSetSize(this_, 0u);
     }
 
     [System.Runtime.CompilerServices.SpecialName]
@@ -1271,7 +1271,7 @@ internal partial class Module
         }
         if ((nint)this_ == (nint)_Right)
         {
-            DebugStringErase(this_, _Roff + n, hx);
+            DebugStringErase(this_, _Roff + n, DebugStringNpos);
             DebugStringErase(this_, 0u, _Roff);
         }
         else
@@ -1279,7 +1279,7 @@ internal partial class Module
             if (DebugStringGrow(this_, n, true))
             {
                 CopyChars((sbyte*)(DebugStringPtr(this_)), (sbyte*)((nint)DebugStringConstPtr(_Right) + (int)_Roff), n);
-                tj(this_, n);
+                DebugStringSetSize(this_, n);
             }
         }
         std.bf* @return = this_;
@@ -1314,7 +1314,7 @@ internal partial class Module
             DebugAllocatorDeallocate((std.be*)this_, DebugStringPtr(this_), (uint)((*(int*)((nint)this_ + (nint)24)) + 1));
         }
         (*(int*)((nint)this_ + (nint)24)) = 15;
-        tj(this_, 0u);
+        DebugStringSetSize(this_, 0u);
     }
 
     [System.Runtime.CompilerServices.SpecialName]
@@ -1397,7 +1397,7 @@ internal partial class Module
         {
             if (VectorMaxSize(this_) < _Capacity)
             {
-                sy(this_);
+                VectorLengthError(this_);
             }
             else
             {
@@ -1417,7 +1417,7 @@ internal partial class Module
         uint* _Last
     )
     {
-        ty(_First, _Last, (std.o*)this_);
+        DestroyRange(_First, _Last, (std.o*)this_);
     }
 
     public unsafe static void VectorTidy
@@ -1494,7 +1494,7 @@ internal partial class Module
         {
             _Count = n;
         }
-        if ((uint)((int)gz - (*(int*)((nint)this_ + (nint)20))) <= _Count)
+        if ((uint)((int)StringNpos - (*(int*)((nint)this_ + (nint)20))) <= _Count)
         {
             ThrowLengthError((std._String_base*)this_);
         }
@@ -1504,7 +1504,7 @@ internal partial class Module
             if (StringGrow(this_, n, false))
             {
                 CopyChars((sbyte*)((nint)StringPtr(this_) + (int)((uint)(*(int*)((nint)this_ + (nint)20)))), (sbyte*)((nint)StringConstPtr(_Right) + (int)_Roff), _Count);
-                te(this_, n);
+                StringSetSize(this_, n);
             }
         }
         std.c* @return = this_;
@@ -1532,7 +1532,7 @@ internal partial class Module
             uint n = (uint)(((uint)(*(int*)((nint)this_ + (nint)20)))) - _Count;
             if (StringGrow(this_, n, false))
             {
-                te(this_, n);
+                StringSetSize(this_, n);
             }
         }
         std.c* @return = this_;
@@ -1562,7 +1562,7 @@ internal partial class Module
             {
                 n = (uint)(((uint)(*(int*)((nint)this_ + (nint)20))));
             }
-            to(this_, _Newsize, n);
+            StringReallocate(this_, _Newsize, n);
         }
         else
         {
@@ -1574,7 +1574,7 @@ internal partial class Module
             {
                 if (_Newsize == 0u)
                 {
-                    te(this_, 0u);
+                    StringSetSize(this_, 0u);
                 }
             }
         }
@@ -1629,7 +1629,7 @@ internal partial class Module
             uint n = (uint)(((uint)(*(int*)((nint)this_ + (nint)20)))) - _Count;
             if (DebugStringGrow(this_, n, false))
             {
-                tj(this_, n);
+                DebugStringSetSize(this_, n);
             }
         }
         std.bf* @return = this_;
@@ -1668,7 +1668,7 @@ internal partial class Module
             {
                 n = (uint)(((uint)(*(int*)((nint)this_ + (nint)20))));
             }
-            tr(this_, _Newsize, n);
+            DebugStringReallocate(this_, _Newsize, n);
         }
         else
         {
@@ -1680,7 +1680,7 @@ internal partial class Module
             {
                 if (_Newsize == 0u)
                 {
-                    tj(this_, 0u);
+                    DebugStringSetSize(this_, 0u);
                 }
             }
         }
@@ -1828,7 +1828,7 @@ internal partial class Module
         uint* _Ptr
     )
     {
-        uint* @return = ua(_First, _Last, _Ptr, (std.o*)this_);
+        uint* @return = UninitializedCopy(_First, _Last, _Ptr, (std.o*)this_);
         return @return;
     }
 

@@ -1,10 +1,10 @@
 internal partial class Module
 {
-    public static uint gz = uint.MaxValue;
+    public static uint StringNpos = uint.MaxValue;
 
-    public static uint hx = uint.MaxValue;
+    public static uint DebugStringNpos = uint.MaxValue;
 
-    public unsafe static void te
+    public unsafe static void StringSetSize
     (
         std.c* this_,
         uint _Newsize
@@ -15,7 +15,7 @@ internal partial class Module
         AssignChar((sbyte*)((nint)StringPtr(this_) + (int)_Newsize), &zero);
     }
 
-    public unsafe static void tj
+    public unsafe static void DebugStringSetSize
     (
         std.bf* this_,
         uint _Newsize
@@ -26,7 +26,7 @@ internal partial class Module
         AssignChar((sbyte*)((nint)DebugStringPtr(this_) + (int)_Newsize), &zero);
     }
 
-    public unsafe static void to
+    public unsafe static void StringReallocate
     (
         std.c* this_,
         uint _Newsize,
@@ -46,10 +46,10 @@ internal partial class Module
         StringTidy(this_, true);
         (*(int*)((nint)this_ + (nint)4)) = (int)ptr;
         (*(int*)((nint)this_ + (nint)24)) = (int)newres;
-        te(this_, _Oldlen);
+        StringSetSize(this_, _Oldlen);
     }
 
-    public unsafe static void tr
+    public unsafe static void DebugStringReallocate
     (
         std.bf* this_,
         uint _Newsize,
@@ -69,10 +69,10 @@ internal partial class Module
         DebugStringTidy(this_, true);
         (*(int*)((nint)this_ + (nint)4)) = (int)ptr;
         (*(int*)((nint)this_ + (nint)24)) = (int)newres;
-        tj(this_, _Oldlen);
+        DebugStringSetSize(this_, _Oldlen);
     }
 
-    public unsafe static std.c* sg
+    public unsafe static std.c* StringAppend
     (
         std.c* this_,
         sbyte* _Ptr,
@@ -83,7 +83,7 @@ internal partial class Module
         {
             return StringAppend(this_, this_, (uint)((nint)_Ptr - (nint)StringPtr(this_)), _Count);
         }
-        if ((uint)((int)gz - (*(int*)((nint)this_ + (nint)20))) <= _Count)
+        if ((uint)((int)StringNpos - (*(int*)((nint)this_ + (nint)20))) <= _Count)
         {
             ThrowLengthError((std._String_base*)this_);
         }
@@ -93,13 +93,13 @@ internal partial class Module
             if (StringGrow(this_, n, false))
             {
                 CopyChars((sbyte*)((nint)StringPtr(this_) + (*(int*)((nint)this_ + (nint)20))), _Ptr, _Count);
-                te(this_, n);
+                StringSetSize(this_, n);
             }
         }
         return this_;
     }
 
-    public unsafe static std.c* sh
+    public unsafe static std.c* StringAssign
     (
         std.c* this_,
         sbyte* _Ptr,
@@ -113,13 +113,13 @@ internal partial class Module
         if (StringGrow(this_, _Count, true))
         {
             CopyChars(StringPtr(this_), _Ptr, _Count);
-            te(this_, _Count);
+            StringSetSize(this_, _Count);
         }
         return this_;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    public unsafe static std.bf* sa
+    public unsafe static std.bf* DebugStringConstruct
     (
         std.bf* this_,
         std.bf* _Right
@@ -127,11 +127,11 @@ internal partial class Module
     {
         DebugStringValConstruct((std.bi*)this_, (std.be*)_Right);
         DebugStringTidy(this_, false);
-        DebugStringAssign(this_, _Right, 0u, hx);
+        DebugStringAssign(this_, _Right, 0u, DebugStringNpos);
         return this_;
     }
 
-    public unsafe static void nr
+    public unsafe static void LocaleAddRef
     (
         int _Ptr
     )
@@ -139,7 +139,7 @@ internal partial class Module
         (*(int*)((nint)_Ptr + (nint)4)) = (*(int*)((nint)_Ptr + (nint)4)) + 1;
     }
 
-    public unsafe static uint* ua
+    public unsafe static uint* UninitializedCopy
     (
         std.l _First,
         std.l _Last,
@@ -155,7 +155,7 @@ internal partial class Module
         return _Dest;
     }
 
-    public unsafe static void ty
+    public unsafe static void DestroyRange
     (
         uint* _First,
         uint* _Last,
@@ -165,7 +165,7 @@ internal partial class Module
         DestroyRange(_First, _Last, _Al, PtrCategory(&_First, &_Last));
     }
 
-    public unsafe static void sy
+    public unsafe static void VectorLengthError
     (
         std.bg* this_
     )

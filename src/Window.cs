@@ -78,11 +78,11 @@ internal partial class Module
         delete(Loader);
         TmModelAutomatDestroy(Model);
         delete(Model);
-        pk(LoadEvent);
+        DescriptedEventDestroy(LoadEvent);
         delete(LoadEvent);
-        pk(UnloadEvent);
+        DescriptedEventDestroy(UnloadEvent);
         delete(UnloadEvent);
-        pk(ToggleEvent);
+        DescriptedEventDestroy(ToggleEvent);
         delete(ToggleEvent);
         FileLoggerDestroy(Logger);
         delete(Logger);
