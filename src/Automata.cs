@@ -74,11 +74,11 @@ internal partial class Module
 
     public unsafe static void VectorPush
     (
-        std.bg* this_,
+        std.Vector* this_,
         uint _Val
     )
     {
-        UintAllocatorConstructValue((std.o*)this_, (uint*)(*(int*)((nint)this_ + (nint)8)), &_Val);
+        UintAllocatorConstructValue((std.UintAllocator*)this_, (uint*)(*(int*)((nint)this_ + (nint)8)), &_Val);
         (*(int*)((nint)this_ + (nint)8)) = (*(int*)((nint)this_ + (nint)8)) + 4;
     }
 
@@ -131,7 +131,7 @@ internal partial class Module
     {
         (*(int*)this_) = 0;
         (*(int*)((nint)this_ + (nint)4)) = (int)number;
-        StringConstruct((std.c*)((nint)this_ + (nint)8), name);
+        StringConstruct((std.String*)((nint)this_ + (nint)8), name);
         return this_;
     }
 
@@ -140,7 +140,7 @@ internal partial class Module
         DescriptedEvent* this_
     )
     {
-        StringDestroy((std.c*)((nint)this_ + (nint)8));
+        StringDestroy((std.String*)((nint)this_ + (nint)8));
     }
 
     [System.Runtime.CompilerServices.SpecialName]
@@ -169,9 +169,9 @@ internal partial class Module
     )
     {
         BaseAutomatConstruct((BaseAutomat*)this_, table, transitions);
-        StringConstruct((std.c*)((nint)this_ + (nint)16), name);
-        VectorBuy((std.bg*)((nint)this_ + (nint)44), states);
-        VectorBuy((std.bg*)((nint)this_ + (nint)60), paramsAndActions);
+        StringConstruct((std.String*)((nint)this_ + (nint)16), name);
+        VectorBuy((std.Vector*)((nint)this_ + (nint)44), states);
+        VectorBuy((std.Vector*)((nint)this_ + (nint)60), paramsAndActions);
         return this_;
     }
 
@@ -186,8 +186,8 @@ internal partial class Module
     {
         void* descriptor = @new(32u);
         (*(int*)descriptor) = (int)number;
-        StringConstruct((std.c*)((nint)descriptor + (nint)4), name);
-        VectorPush((std.bg*)((nint)this_ + vector), (uint)descriptor);
+        StringConstruct((std.String*)((nint)descriptor + (nint)4), name);
+        VectorPush((std.Vector*)((nint)this_ + vector), (uint)descriptor);
     }
 
     public unsafe static void* DescriptedAutomatFind
@@ -197,10 +197,10 @@ internal partial class Module
         uint number
     )
     {
-        std.l it;
-        std.l end;
-        VectorEnd((std.bg*)((nint)this_ + vector), &end);
-        for (VectorBegin((std.bg*)((nint)this_ + vector), &it); IteratorNotEquals(&it, &end); IteratorIncrement(&it))
+        std.Iterator it;
+        std.Iterator end;
+        VectorEnd((std.Vector*)((nint)this_ + vector), &end);
+        for (VectorBegin((std.Vector*)((nint)this_ + vector), &it); IteratorNotEquals(&it, &end); IteratorIncrement(&it))
         {
             if (*(uint*)(*IteratorValue(&it)) == number)
             {
@@ -215,19 +215,19 @@ internal partial class Module
         DescriptedAutomat* this_
     )
     {
-        std.l it;
-        std.l end;
+        std.Iterator it;
+        std.Iterator end;
         for (nint vector = 44; vector <= 60; vector += 16)
         {
-            VectorEnd((std.bg*)((nint)this_ + vector), &end);
-            for (VectorBegin((std.bg*)((nint)this_ + vector), &it); IteratorNotEquals(&it, &end); IteratorIncrement(&it))
+            VectorEnd((std.Vector*)((nint)this_ + vector), &end);
+            for (VectorBegin((std.Vector*)((nint)this_ + vector), &it); IteratorNotEquals(&it, &end); IteratorIncrement(&it))
             {
-                StringDestroy((std.c*)((nint)(*IteratorValue(&it)) + (nint)4));
+                StringDestroy((std.String*)((nint)(*IteratorValue(&it)) + (nint)4));
                 delete((void*)(*IteratorValue(&it)));
             }
-            VectorTidy((std.bg*)((nint)this_ + vector));
+            VectorTidy((std.Vector*)((nint)this_ + vector));
         }
-        StringDestroy((std.c*)((nint)this_ + (nint)16));
+        StringDestroy((std.String*)((nint)this_ + (nint)16));
         BaseAutomatDestroy((BaseAutomat*)this_);
     }
 
@@ -329,7 +329,7 @@ internal partial class Module
         TmLoaderAutomat* this_
     )
     {
-        std.c comment;
+        std.String comment;
         sbyte* number = stackalloc sbyte[12];
         BaseLogger* logger = (BaseLogger*)(*(int*)((nint)this_ + (nint)76));
         sbyte* fileName = (sbyte*)(*(int*)((nint)this_ + (nint)80));
@@ -348,7 +348,7 @@ internal partial class Module
             fread(data, 1u, (uint)size, file);
             fclose(file);
             (*(int*)((nint)this_ + (nint)88)) = (int)data;
-            std.bg* parts = (std.bg*)((nint)(*(int*)((nint)this_ + (nint)84)) + (nint)80);
+            std.Vector* parts = (std.Vector*)((nint)(*(int*)((nint)this_ + (nint)84)) + (nint)80);
             int count = get_uint32(&data);
             VectorBuy(parts, (uint)count);
             for (int i = 0; i < count; i++)
@@ -360,7 +360,7 @@ internal partial class Module
             StringAppend(&comment, PartsFromText);
         }
         StringAppend(&comment, fileName);
-        ((delegate*<BaseLogger*, std.c*, int>)Slot(logger, 13))(logger, &comment);
+        ((delegate*<BaseLogger*, std.String*, int>)Slot(logger, 13))(logger, &comment);
     }
 
     public unsafe static void TmLoaderAutomatUnload
@@ -368,11 +368,11 @@ internal partial class Module
         TmLoaderAutomat* this_
     )
     {
-        std.c comment;
-        std.l it;
-        std.l end;
+        std.String comment;
+        std.Iterator it;
+        std.Iterator end;
         BaseLogger* logger = (BaseLogger*)(*(int*)((nint)this_ + (nint)76));
-        std.bg* parts = (std.bg*)((nint)(*(int*)((nint)this_ + (nint)84)) + (nint)80);
+        std.Vector* parts = (std.Vector*)((nint)(*(int*)((nint)this_ + (nint)84)) + (nint)80);
         VectorEnd(parts, &end);
         for (VectorBegin(parts, &it); IteratorNotEquals(&it, &end); IteratorIncrement(&it))
         {
@@ -384,7 +384,7 @@ internal partial class Module
         (*(int*)((nint)this_ + (nint)88)) = 0;
         StringConstruct(&comment, UnloadedText);
         StringAppend(&comment, (sbyte*)(*(int*)((nint)this_ + (nint)80)));
-        ((delegate*<BaseLogger*, std.c*, int>)Slot(logger, 13))(logger, &comment);
+        ((delegate*<BaseLogger*, std.String*, int>)Slot(logger, 13))(logger, &comment);
     }
 
     [System.Runtime.CompilerServices.SpecialName]
@@ -394,7 +394,7 @@ internal partial class Module
         BaseLogger* logger
     )
     {
-        std.c name;
+        std.String name;
         sbyte* number = stackalloc sbyte[12];
         LoggedAutomatConstruct((LoggedAutomat*)this_, TmModelAutomatTable, TmModelAutomatRows, ModelName, 1u, 32u, logger);
         DescriptedAutomatAdd((DescriptedAutomat*)this_, 44, 0u, ReadyName);
@@ -409,7 +409,7 @@ internal partial class Module
             DescriptedAutomatAdd((DescriptedAutomat*)this_, 60, 16u + k, StringCStr(StringAppend(&name, number)));
             StringDestroy(&name);
         }
-        VectorBuy((std.bg*)((nint)this_ + (nint)80), 0u);
+        VectorBuy((std.Vector*)((nint)this_ + (nint)80), 0u);
         return this_;
     }
 
@@ -418,7 +418,7 @@ internal partial class Module
         TmModelAutomat* this_
     )
     {
-        VectorTidy((std.bg*)((nint)this_ + (nint)80));
+        VectorTidy((std.Vector*)((nint)this_ + (nint)80));
         LoggedAutomatDestroy((LoggedAutomat*)this_);
     }
 

@@ -31,7 +31,7 @@ internal partial class Module
         (nint)(delegate*<FileLogger*, DescriptedAutomat*, DescriptedParam*, bool, int>)&FileLoggerParamEnd,
         (nint)(delegate*<FileLogger*, DescriptedAutomat*, DescriptedAction*, int>)&FileLoggerActionStart,
         (nint)(delegate*<BaseLogger*, DescriptedAutomat*, DescriptedAction*, int>)&BaseLoggerActionEnd,
-        (nint)(delegate*<FileLogger*, std.c*, int>)&FileLoggerComment
+        (nint)(delegate*<FileLogger*, std.String*, int>)&FileLoggerComment
     });
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
@@ -67,7 +67,7 @@ internal partial class Module
     public unsafe static int FileLoggerWrite
     (
         FileLogger* this_,
-        std.c* line
+        std.String* line
     )
     {
         StringAppend(line, NewLine);
@@ -78,9 +78,9 @@ internal partial class Module
     }
 
     // Appends kind, number, a space and the name: ": e1 load".
-    public unsafe static std.c* FileLoggerAppend
+    public unsafe static std.String* FileLoggerAppend
     (
-        std.c* line,
+        std.String* line,
         sbyte* kind,
         int number,
         sbyte* name
@@ -99,8 +99,8 @@ internal partial class Module
         DescriptedAutomat* A
     )
     {
-        std.c line;
-        StringAppend(StringConstruct(&line, StringCStr((std.c*)((nint)A + (nint)16))), StartText);
+        std.String line;
+        StringAppend(StringConstruct(&line, StringCStr((std.String*)((nint)A + (nint)16))), StartText);
         return FileLoggerWrite(this_, &line);
     }
 
@@ -110,8 +110,8 @@ internal partial class Module
         DescriptedAutomat* A
     )
     {
-        std.c line;
-        StringAppend(StringConstruct(&line, StringCStr((std.c*)((nint)A + (nint)16))), EndText);
+        std.String line;
+        StringAppend(StringConstruct(&line, StringCStr((std.String*)((nint)A + (nint)16))), EndText);
         return FileLoggerWrite(this_, &line);
     }
 
@@ -123,10 +123,10 @@ internal partial class Module
         DescriptedState* Y
     )
     {
-        std.c line;
-        StringConstruct(&line, StringCStr((std.c*)((nint)A + (nint)16)));
-        FileLoggerAppend(&line, StateKind, *(int*)Old_Y, StringCStr((std.c*)((nint)Old_Y + (nint)4)));
-        FileLoggerAppend(&line, NewStateKind, *(int*)Y, StringCStr((std.c*)((nint)Y + (nint)4)));
+        std.String line;
+        StringConstruct(&line, StringCStr((std.String*)((nint)A + (nint)16)));
+        FileLoggerAppend(&line, StateKind, *(int*)Old_Y, StringCStr((std.String*)((nint)Old_Y + (nint)4)));
+        FileLoggerAppend(&line, NewStateKind, *(int*)Y, StringCStr((std.String*)((nint)Y + (nint)4)));
         return FileLoggerWrite(this_, &line);
     }
 
@@ -137,9 +137,9 @@ internal partial class Module
         DescriptedEvent* E
     )
     {
-        std.c line;
-        StringConstruct(&line, StringCStr((std.c*)((nint)A + (nint)16)));
-        FileLoggerAppend(&line, EventKind, *(int*)((nint)E + (nint)4), StringCStr((std.c*)((nint)E + (nint)8)));
+        std.String line;
+        StringConstruct(&line, StringCStr((std.String*)((nint)A + (nint)16)));
+        FileLoggerAppend(&line, EventKind, *(int*)((nint)E + (nint)4), StringCStr((std.String*)((nint)E + (nint)8)));
         return FileLoggerWrite(this_, &line);
     }
 
@@ -150,8 +150,8 @@ internal partial class Module
         DescriptedEvent* E
     )
     {
-        std.c line;
-        StringConstruct(&line, StringCStr((std.c*)((nint)A + (nint)16)));
+        std.String line;
+        StringConstruct(&line, StringCStr((std.String*)((nint)A + (nint)16)));
         FileLoggerAppend(&line, EventKind, *(int*)((nint)E + (nint)4), EndName);
         return FileLoggerWrite(this_, &line);
     }
@@ -164,9 +164,9 @@ internal partial class Module
         bool x
     )
     {
-        std.c line;
-        StringConstruct(&line, StringCStr((std.c*)((nint)A + (nint)16)));
-        StringAppend(FileLoggerAppend(&line, ParamKind, *(int*)X, StringCStr((std.c*)((nint)X + (nint)4))), x ? TrueText : FalseText);
+        std.String line;
+        StringConstruct(&line, StringCStr((std.String*)((nint)A + (nint)16)));
+        StringAppend(FileLoggerAppend(&line, ParamKind, *(int*)X, StringCStr((std.String*)((nint)X + (nint)4))), x ? TrueText : FalseText);
         return FileLoggerWrite(this_, &line);
     }
 
@@ -177,16 +177,16 @@ internal partial class Module
         DescriptedAction* Z
     )
     {
-        std.c line;
-        StringConstruct(&line, StringCStr((std.c*)((nint)A + (nint)16)));
-        FileLoggerAppend(&line, ActionKind, *(int*)Z, StringCStr((std.c*)((nint)Z + (nint)4)));
+        std.String line;
+        StringConstruct(&line, StringCStr((std.String*)((nint)A + (nint)16)));
+        FileLoggerAppend(&line, ActionKind, *(int*)Z, StringCStr((std.String*)((nint)Z + (nint)4)));
         return FileLoggerWrite(this_, &line);
     }
 
     public unsafe static int FileLoggerComment
     (
         FileLogger* this_,
-        std.c* szComment
+        std.String* szComment
     )
     {
         return FileLoggerWrite(this_, szComment);

@@ -683,7 +683,7 @@ internal partial class Module
         std.logic_error* this_
     )
     {
-        sbyte* @return = StringCStr((std.c*)((nint)this_ + (nint)12));
+        sbyte* @return = StringCStr((std.String*)((nint)this_ + (nint)12));
         return @return;
     }
 
@@ -692,7 +692,7 @@ internal partial class Module
         std.runtime_error* this_
     )
     {
-        sbyte* @return = StringCStr((std.c*)((nint)this_ + (nint)12));
+        sbyte* @return = StringCStr((std.String*)((nint)this_ + (nint)12));
         return @return;
     }
 
@@ -726,7 +726,7 @@ internal partial class Module
         std._DebugHeapString* _Right
     )
     {
-        DebugStringConstruct((std.bf*)this_, (std.bf*)_Right);
+        DebugStringConstruct((std.DebugString*)this_, (std.DebugString*)_Right);
         return this_;
     }
 
@@ -997,55 +997,55 @@ internal partial class Module
 
     public unsafe static void StringDestroy
     (
-        std.c* this_
+        std.String* this_
     )
     {
         StringTidy(this_, true);
     }
 
-    public unsafe static std.c* StringAssignOp
+    public unsafe static std.String* StringAssignOp
     (
-        std.c* this_,
-        std.c* _Right
+        std.String* this_,
+        std.String* _Right
     )
     {
-        std.c* @return = StringAssign(this_, _Right);
+        std.String* @return = StringAssign(this_, _Right);
         return @return;
     }
 
-    public unsafe static std.c* StringAssignOp
+    public unsafe static std.String* StringAssignOp
     (
-        std.c* this_,
+        std.String* this_,
         sbyte* _Ptr
     )
     {
-        std.c* @return = StringAssign(this_, _Ptr);
+        std.String* @return = StringAssign(this_, _Ptr);
         return @return;
     }
 
-    public unsafe static std.c* StringAppendOp
+    public unsafe static std.String* StringAppendOp
     (
-        std.c* this_,
-        std.c* _Right
+        std.String* this_,
+        std.String* _Right
     )
     {
-        std.c* @return = StringAppend(this_, _Right);
+        std.String* @return = StringAppend(this_, _Right);
         return @return;
     }
 
-    public unsafe static std.c* StringAppendOp
+    public unsafe static std.String* StringAppendOp
     (
-        std.c* this_,
+        std.String* this_,
         sbyte* _Ptr
     )
     {
-        std.c* @return = StringAppend(this_, _Ptr);
+        std.String* @return = StringAppend(this_, _Ptr);
         return @return;
     }
 
     public unsafe static sbyte* StringCStr
     (
-        std.c* this_
+        std.String* this_
     )
     {
         sbyte* @return = StringConstPtr(this_);
@@ -1054,7 +1054,7 @@ internal partial class Module
 
     public unsafe static uint StringSize
     (
-        std.c* this_
+        std.String* this_
     )
     {
         int @return = *(int*)((nint)this_ + (nint)20);
@@ -1063,26 +1063,26 @@ internal partial class Module
 
     public unsafe static void DebugStringDestroy
     (
-        std.bf* this_
+        std.DebugString* this_
     )
     {
         DebugStringTidy(this_, true);
     }
 
-    public unsafe static std.l* VectorBegin
+    public unsafe static std.Iterator* VectorBegin
     (
-        std.bg* this_,
-        std.l* @return
+        std.Vector* this_,
+        std.Iterator* @return
     )
     {
         IteratorConstruct(@return, (uint*)(*(int*)((nint)this_ + (nint)4)));
-        std.l* tmp0 = @return;
+        std.Iterator* tmp0 = @return;
         return tmp0;
     }
 
     public unsafe static uint VectorSize
     (
-        std.bg* this_
+        std.Vector* this_
     )
     {
         int tmp1;
@@ -1099,58 +1099,58 @@ internal partial class Module
 
     public unsafe static uint VectorMaxSize
     (
-        std.bg* this_
+        std.Vector* this_
     )
     {
-        uint @return = UintAllocatorMaxSize((std.o*)this_);
+        uint @return = UintAllocatorMaxSize((std.UintAllocator*)this_);
         return @return;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    public unsafe static std.be* DebugAllocatorCopy
+    public unsafe static std.DebugAllocator* DebugAllocatorCopy
     (
-        std.be* _Left,
-        std.be* _Right
+        std.DebugAllocator* _Left,
+        std.DebugAllocator* _Right
     )
     {
-        AllocatorConstruct((std.bd*)_Left, (std.bd*)_Right);
+        AllocatorConstruct((std.Allocator*)_Left, (std.Allocator*)_Right);
         return _Left;
     }
 
-    public unsafe static std.c* StringAppend
+    public unsafe static std.String* StringAppend
     (
-        std.c* this_,
-        std.c* _Right
+        std.String* this_,
+        std.String* _Right
     )
     {
-        std.c* @return = StringAppend(this_, _Right, 0u, StringNpos);
+        std.String* @return = StringAppend(this_, _Right, 0u, StringNpos);
         return @return;
     }
 
-    public unsafe static std.c* StringAppend
+    public unsafe static std.String* StringAppend
     (
-        std.c* this_,
+        std.String* this_,
         sbyte* _Ptr
     )
     {
-        std.c* @return = StringAppend(this_, _Ptr, StringLength(_Ptr));
+        std.String* @return = StringAppend(this_, _Ptr, StringLength(_Ptr));
         return @return;
     }
 
-    public unsafe static std.c* StringAssign
+    public unsafe static std.String* StringAssign
     (
-        std.c* this_,
-        std.c* _Right
+        std.String* this_,
+        std.String* _Right
     )
     {
-        std.c* @return = StringAssign(this_, _Right, 0u, StringNpos);
+        std.String* @return = StringAssign(this_, _Right, 0u, StringNpos);
         return @return;
     }
 
-    public unsafe static std.c* StringAssign
+    public unsafe static std.String* StringAssign
     (
-        std.c* this_,
-        std.c* _Right,
+        std.String* this_,
+        std.String* _Right,
         uint _Roff,
         uint _Count
     )
@@ -1177,23 +1177,23 @@ internal partial class Module
                 StringSetSize(this_, n);
             }
         }
-        std.c* @return = this_;
+        std.String* @return = this_;
         return @return;
     }
 
-    public unsafe static std.c* StringAssign
+    public unsafe static std.String* StringAssign
     (
-        std.c* this_,
+        std.String* this_,
         sbyte* _Ptr
     )
     {
-        std.c* @return = StringAssign(this_, _Ptr, StringLength(_Ptr));
+        std.String* @return = StringAssign(this_, _Ptr, StringLength(_Ptr));
         return @return;
     }
 
     public unsafe static sbyte* StringConstPtr
     (
-        std.c* this_
+        std.String* this_
     )
     {
         nint tmp0;
@@ -1210,52 +1210,52 @@ internal partial class Module
 
     public unsafe static void StringTidy
     (
-        std.c* this_,
+        std.String* this_,
         [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool _Built
     )
     {
         if (_Built && (uint)15 < (uint)(*(int*)((nint)this_ + (nint)24)))
         {
-            AllocatorDeallocate((std.bd*)this_, StringPtr(this_), (uint)((*(int*)((nint)this_ + (nint)24)) + 1));
+            AllocatorDeallocate((std.Allocator*)this_, StringPtr(this_), (uint)((*(int*)((nint)this_ + (nint)24)) + 1));
         }
         (*(int*)((nint)this_ + (nint)24)) = 15;
         StringSetSize(this_, 0u);
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    public unsafe static std.bh* StringValConstruct
+    public unsafe static std.StringVal* StringValConstruct
     (
-        std.bh* this_,
-        std.bd* _Al
+        std.StringVal* this_,
+        std.Allocator* _Al
     )
     {
-        AllocatorConstruct((std.bd*)this_, _Al);
+        AllocatorConstruct((std.Allocator*)this_, _Al);
         return this_;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    public unsafe static std.bd* AllocatorConstruct
+    public unsafe static std.Allocator* AllocatorConstruct
     (
-        std.bd* this_
+        std.Allocator* this_
     )
     {
         return this_;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    public unsafe static std.bd* AllocatorConstruct
+    public unsafe static std.Allocator* AllocatorConstruct
     (
-        std.bd* this_,
-        std.bd* other
+        std.Allocator* this_,
+        std.Allocator* other
     )
     {
         return this_;
     }
 
-    public unsafe static std.bf* DebugStringAssign
+    public unsafe static std.DebugString* DebugStringAssign
     (
-        std.bf* this_,
-        std.bf* _Right,
+        std.DebugString* this_,
+        std.DebugString* _Right,
         uint _Roff,
         uint _Count
     )
@@ -1282,13 +1282,13 @@ internal partial class Module
                 DebugStringSetSize(this_, n);
             }
         }
-        std.bf* @return = this_;
+        std.DebugString* @return = this_;
         return @return;
     }
 
     public unsafe static sbyte* DebugStringConstPtr
     (
-        std.bf* this_
+        std.DebugString* this_
     )
     {
         nint tmp0;
@@ -1305,34 +1305,34 @@ internal partial class Module
 
     public unsafe static void DebugStringTidy
     (
-        std.bf* this_,
+        std.DebugString* this_,
         [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool _Built
     )
     {
         if (_Built && (uint)15 < (uint)(*(int*)((nint)this_ + (nint)24)))
         {
-            DebugAllocatorDeallocate((std.be*)this_, DebugStringPtr(this_), (uint)((*(int*)((nint)this_ + (nint)24)) + 1));
+            DebugAllocatorDeallocate((std.DebugAllocator*)this_, DebugStringPtr(this_), (uint)((*(int*)((nint)this_ + (nint)24)) + 1));
         }
         (*(int*)((nint)this_ + (nint)24)) = 15;
         DebugStringSetSize(this_, 0u);
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    public unsafe static std.bi* DebugStringValConstruct
+    public unsafe static std.DebugStringVal* DebugStringValConstruct
     (
-        std.bi* this_,
-        std.be* _Al
+        std.DebugStringVal* this_,
+        std.DebugAllocator* _Al
     )
     {
-        DebugAllocatorCopy((std.be*)this_, _Al);
+        DebugAllocatorCopy((std.DebugAllocator*)this_, _Al);
         return this_;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    public unsafe static std.o* UintAllocatorConstruct
+    public unsafe static std.UintAllocator* UintAllocatorConstruct
     (
-        std.o* _Al,
-        std.o* other
+        std.UintAllocator* _Al,
+        std.UintAllocator* other
     )
     {
         return _Al;
@@ -1340,7 +1340,7 @@ internal partial class Module
 
     public unsafe static uint* UintAllocate
     (
-        std.o* this_,
+        std.UintAllocator* this_,
         uint _Count,
         void* hint
     )
@@ -1351,7 +1351,7 @@ internal partial class Module
 
     public unsafe static void UintDeallocate
     (
-        std.o* this_,
+        std.UintAllocator* this_,
         uint* _Ptr,
         uint count
     )
@@ -1361,7 +1361,7 @@ internal partial class Module
 
     public unsafe static uint UintAllocatorMaxSize
     (
-        std.o* this_
+        std.UintAllocator* this_
     )
     {
         uint tmp0 = (uint)(1073741823u);
@@ -1381,7 +1381,7 @@ internal partial class Module
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     public unsafe static bool VectorBuy
     (
-        std.bg* this_,
+        std.Vector* this_,
         uint _Capacity
     )
     {
@@ -1401,7 +1401,7 @@ internal partial class Module
             }
             else
             {
-                (*(int*)((nint)this_ + (nint)4)) = ((int)(UintAllocate((std.o*)this_, _Capacity, null)));
+                (*(int*)((nint)this_ + (nint)4)) = ((int)(UintAllocate((std.UintAllocator*)this_, _Capacity, null)));
                 (*(int*)((nint)this_ + (nint)8)) = (*(int*)((nint)this_ + (nint)4));
                 (*(int*)((nint)this_ + (nint)12)) = ((*(int*)((nint)this_ + (nint)4)) + (int)((int)_Capacity * (int)4));
             }
@@ -1412,23 +1412,23 @@ internal partial class Module
 
     public unsafe static void VectorDestroyRange
     (
-        std.bg* this_,
+        std.Vector* this_,
         uint* _First,
         uint* _Last
     )
     {
-        DestroyRange(_First, _Last, (std.o*)this_);
+        DestroyRange(_First, _Last, (std.UintAllocator*)this_);
     }
 
     public unsafe static void VectorTidy
     (
-        std.bg* this_
+        std.Vector* this_
     )
     {
         if ((*(int*)((nint)this_ + (nint)4)) != 0)
         {
             VectorDestroyRange(this_, (uint*)((*(int*)((nint)this_ + (nint)4))), (uint*)((*(int*)((nint)this_ + (nint)8))));
-            UintDeallocate((std.o*)this_, (uint*)((*(int*)((nint)this_ + (nint)4))), (uint)((int)(*(int*)((nint)this_ + (nint)12)) - (int)(*(int*)((nint)this_ + (nint)4)) >> (int)2));
+            UintDeallocate((std.UintAllocator*)this_, (uint*)((*(int*)((nint)this_ + (nint)4))), (uint)((int)(*(int*)((nint)this_ + (nint)12)) - (int)(*(int*)((nint)this_ + (nint)4)) >> (int)2));
         }
         (*(int*)((nint)this_ + (nint)4)) = 0;
         (*(int*)((nint)this_ + (nint)8)) = 0;
@@ -1436,21 +1436,21 @@ internal partial class Module
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    public unsafe static std.bj* VectorValConstruct
+    public unsafe static std.VectorVal* VectorValConstruct
     (
-        std.bj* this_,
-        std.o* _Al
+        std.VectorVal* this_,
+        std.UintAllocator* _Al
     )
     {
-        UintAllocatorConstruct((std.o*)this_, _Al);
+        UintAllocatorConstruct((std.UintAllocator*)this_, _Al);
         return this_;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    public unsafe static std.m* IteratorCopy
+    public unsafe static std.ConstIterator* IteratorCopy
     (
-        std.m* this_,
-        std.m* _Iter
+        std.ConstIterator* this_,
+        std.ConstIterator* _Iter
     )
     {
         (*(int*)this_) = ((int)(IteratorBase(_Iter)));
@@ -1459,7 +1459,7 @@ internal partial class Module
 
     public unsafe static uint* IteratorBase
     (
-        std.m* this_
+        std.ConstIterator* this_
     )
     {
         int tmp0 = *(int*)this_;
@@ -1467,9 +1467,9 @@ internal partial class Module
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    public unsafe static std.l* IteratorConstruct
+    public unsafe static std.Iterator* IteratorConstruct
     (
-        std.l* this_,
+        std.Iterator* this_,
         uint* _Ptr
     )
     {
@@ -1477,10 +1477,10 @@ internal partial class Module
         return this_;
     }
 
-    public unsafe static std.c* StringAppend
+    public unsafe static std.String* StringAppend
     (
-        std.c* this_,
-        std.c* _Right,
+        std.String* this_,
+        std.String* _Right,
         uint _Roff,
         uint _Count
     )
@@ -1507,13 +1507,13 @@ internal partial class Module
                 StringSetSize(this_, n);
             }
         }
-        std.c* @return = this_;
+        std.String* @return = this_;
         return @return;
     }
 
-    public unsafe static std.c* StringErase
+    public unsafe static std.String* StringErase
     (
-        std.c* this_,
+        std.String* this_,
         uint _Off,
         uint _Count
     )
@@ -1535,14 +1535,14 @@ internal partial class Module
                 StringSetSize(this_, n);
             }
         }
-        std.c* @return = this_;
+        std.String* @return = this_;
         return @return;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     public unsafe static bool StringGrow
     (
-        std.c* this_,
+        std.String* this_,
         uint _Newsize,
         [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool _Trim
     )
@@ -1583,7 +1583,7 @@ internal partial class Module
 
     public unsafe static sbyte* StringPtr
     (
-        std.c* this_
+        std.String* this_
     )
     {
         nint tmp0;
@@ -1600,7 +1600,7 @@ internal partial class Module
 
     public unsafe static void AllocatorDeallocate
     (
-        std.bd* this_,
+        std.Allocator* this_,
         sbyte* _Ptr,
         uint count
     )
@@ -1608,9 +1608,9 @@ internal partial class Module
         delete(_Ptr);
     }
 
-    public unsafe static std.bf* DebugStringErase
+    public unsafe static std.DebugString* DebugStringErase
     (
-        std.bf* this_,
+        std.DebugString* this_,
         uint _Off,
         uint _Count
     )
@@ -1632,13 +1632,13 @@ internal partial class Module
                 DebugStringSetSize(this_, n);
             }
         }
-        std.bf* @return = this_;
+        std.DebugString* @return = this_;
         return @return;
     }
 
     public unsafe static uint DebugStringSize
     (
-        std.bf* this_
+        std.DebugString* this_
     )
     {
         int @return = *(int*)((nint)this_ + (nint)20);
@@ -1648,7 +1648,7 @@ internal partial class Module
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     public unsafe static bool DebugStringGrow
     (
-        std.bf* this_,
+        std.DebugString* this_,
         uint _Newsize,
         [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool _Trim
     )
@@ -1689,7 +1689,7 @@ internal partial class Module
 
     public unsafe static sbyte* DebugStringPtr
     (
-        std.bf* this_
+        std.DebugString* this_
     )
     {
         nint tmp0;
@@ -1706,7 +1706,7 @@ internal partial class Module
 
     public unsafe static void DebugAllocatorDeallocate
     (
-        std.be* this_,
+        std.DebugAllocator* this_,
         sbyte* _Ptr,
         uint count
     )
@@ -1714,23 +1714,23 @@ internal partial class Module
         DebugFree(_Ptr);
     }
 
-    public unsafe static std.l* VectorEnd
+    public unsafe static std.Iterator* VectorEnd
     (
-        std.bg* this_,
-        std.l* @return
+        std.Vector* this_,
+        std.Iterator* @return
     )
     {
         IteratorConstruct(@return, (uint*)(*(int*)((nint)this_ + (nint)8)));
-        std.l* tmp0 = @return;
+        std.Iterator* tmp0 = @return;
         return tmp0;
     }
 
     public unsafe static uint StringMaxSize
     (
-        std.c* this_
+        std.String* this_
     )
     {
-        uint tmp0 = (uint)(AllocatorMaxSize((std.bd*)this_));
+        uint tmp0 = (uint)(AllocatorMaxSize((std.Allocator*)this_));
         int tmp1;
         if (tmp0 <= (uint)1)
         {
@@ -1746,7 +1746,7 @@ internal partial class Module
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     public unsafe static bool StringInside
     (
-        std.c* this_,
+        std.String* this_,
         sbyte* _Ptr
     )
     {
@@ -1764,10 +1764,10 @@ internal partial class Module
 
     public unsafe static uint DebugStringMaxSize
     (
-        std.bf* this_
+        std.DebugString* this_
     )
     {
-        uint tmp0 = (uint)(AllocatorMaxSize((std.bd*)this_));
+        uint tmp0 = (uint)(AllocatorMaxSize((std.Allocator*)this_));
         int tmp1;
         if (tmp0 <= (uint)1)
         {
@@ -1782,7 +1782,7 @@ internal partial class Module
 
     public unsafe static sbyte* AllocatorAllocate
     (
-        std.bd* this_,
+        std.Allocator* this_,
         uint _Count,
         void* hint
     )
@@ -1793,7 +1793,7 @@ internal partial class Module
 
     public unsafe static uint AllocatorMaxSize
     (
-        std.bd* this_
+        std.Allocator* this_
     )
     {
         uint tmp0 = (uint)(uint.MaxValue);
@@ -1822,13 +1822,13 @@ internal partial class Module
 
     public unsafe static uint* VectorUninitializedCopy
     (
-        std.bg* this_,
-        std.l _First,
-        std.l _Last,
+        std.Vector* this_,
+        std.Iterator _First,
+        std.Iterator _Last,
         uint* _Ptr
     )
     {
-        uint* @return = UninitializedCopy(_First, _Last, _Ptr, (std.o*)this_);
+        uint* @return = UninitializedCopy(_First, _Last, _Ptr, (std.UintAllocator*)this_);
         return @return;
     }
 
@@ -1855,7 +1855,7 @@ internal partial class Module
 
     public unsafe static std._Nonscalar_ptr_iterator_tag PtrCategory
     (
-        std.l* first,
+        std.Iterator* first,
         uint** second
     )
     {
@@ -1879,7 +1879,7 @@ internal partial class Module
     (
         uint* _First,
         uint* _Last,
-        std.o* _Al,
+        std.UintAllocator* _Al,
         std._Nonscalar_ptr_iterator_tag category
     )
     {
@@ -1892,7 +1892,7 @@ internal partial class Module
 
     public unsafe static void UintAllocatorConstructValue
     (
-        std.o* this_,
+        std.UintAllocator* this_,
         uint* _Ptr,
         uint* _Val
     )
@@ -1902,7 +1902,7 @@ internal partial class Module
 
     public unsafe static void UintAllocatorDestroy
     (
-        std.o* this_,
+        std.UintAllocator* this_,
         uint* _Ptr
     )
     {
@@ -1911,28 +1911,28 @@ internal partial class Module
 
     public unsafe static uint* IteratorValue
     (
-        std.l* this_
+        std.Iterator* this_
     )
     {
         int tmp0 = *(int*)this_;
         return (uint*)tmp0;
     }
 
-    public unsafe static std.l* IteratorIncrement
+    public unsafe static std.Iterator* IteratorIncrement
     (
-        std.l* this_
+        std.Iterator* this_
     )
     {
         (*(int*)this_) = (*(int*)this_) + 4;
-        std.l* @return = this_;
+        std.Iterator* @return = this_;
         return @return;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     public unsafe static bool IteratorEquals
     (
-        std.l* this_,
-        std.l* _Right
+        std.Iterator* this_,
+        std.Iterator* _Right
     )
     {
         return (*(int*)this_) == (*(int*)_Right);
@@ -1941,8 +1941,8 @@ internal partial class Module
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     public unsafe static bool IteratorNotEquals
     (
-        std.l* this_,
-        std.l* _Right
+        std.Iterator* this_,
+        std.Iterator* _Right
     )
     {
         return !IteratorEquals(this_, _Right);
@@ -2101,7 +2101,7 @@ internal partial class Module
     public unsafe static int BaseLoggerComment
     (
         BaseLogger* this_,
-        std.c* szComment
+        std.String* szComment
     )
     {
         StringDestroy(szComment);

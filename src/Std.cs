@@ -6,7 +6,7 @@ internal partial class Module
 
     public unsafe static void StringSetSize
     (
-        std.c* this_,
+        std.String* this_,
         uint _Newsize
     )
     {
@@ -17,7 +17,7 @@ internal partial class Module
 
     public unsafe static void DebugStringSetSize
     (
-        std.bf* this_,
+        std.DebugString* this_,
         uint _Newsize
     )
     {
@@ -28,7 +28,7 @@ internal partial class Module
 
     public unsafe static void StringReallocate
     (
-        std.c* this_,
+        std.String* this_,
         uint _Newsize,
         uint _Oldlen
     )
@@ -38,7 +38,7 @@ internal partial class Module
         {
             newres = _Newsize;
         }
-        sbyte* ptr = AllocatorAllocate((std.bd*)this_, newres + 1u, null);
+        sbyte* ptr = AllocatorAllocate((std.Allocator*)this_, newres + 1u, null);
         if (0u < _Oldlen)
         {
             CopyChars(ptr, StringPtr(this_), _Oldlen);
@@ -51,7 +51,7 @@ internal partial class Module
 
     public unsafe static void DebugStringReallocate
     (
-        std.bf* this_,
+        std.DebugString* this_,
         uint _Newsize,
         uint _Oldlen
     )
@@ -72,9 +72,9 @@ internal partial class Module
         DebugStringSetSize(this_, _Oldlen);
     }
 
-    public unsafe static std.c* StringAppend
+    public unsafe static std.String* StringAppend
     (
-        std.c* this_,
+        std.String* this_,
         sbyte* _Ptr,
         uint _Count
     )
@@ -99,9 +99,9 @@ internal partial class Module
         return this_;
     }
 
-    public unsafe static std.c* StringAssign
+    public unsafe static std.String* StringAssign
     (
-        std.c* this_,
+        std.String* this_,
         sbyte* _Ptr,
         uint _Count
     )
@@ -119,13 +119,13 @@ internal partial class Module
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    public unsafe static std.bf* DebugStringConstruct
+    public unsafe static std.DebugString* DebugStringConstruct
     (
-        std.bf* this_,
-        std.bf* _Right
+        std.DebugString* this_,
+        std.DebugString* _Right
     )
     {
-        DebugStringValConstruct((std.bi*)this_, (std.be*)_Right);
+        DebugStringValConstruct((std.DebugStringVal*)this_, (std.DebugAllocator*)_Right);
         DebugStringTidy(this_, false);
         DebugStringAssign(this_, _Right, 0u, DebugStringNpos);
         return this_;
@@ -141,10 +141,10 @@ internal partial class Module
 
     public unsafe static uint* UninitializedCopy
     (
-        std.l _First,
-        std.l _Last,
+        std.Iterator _First,
+        std.Iterator _Last,
         uint* _Dest,
-        std.o* _Al
+        std.UintAllocator* _Al
     )
     {
         for (; IteratorNotEquals(&_First, &_Last); IteratorIncrement(&_First))
@@ -159,7 +159,7 @@ internal partial class Module
     (
         uint* _First,
         uint* _Last,
-        std.o* _Al
+        std.UintAllocator* _Al
     )
     {
         DestroyRange(_First, _Last, _Al, PtrCategory(&_First, &_Last));
@@ -167,16 +167,16 @@ internal partial class Module
 
     public unsafe static void VectorLengthError
     (
-        std.bg* this_
+        std.Vector* this_
     )
     {
         ThrowLengthError((std._String_base*)this_);
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    public unsafe static std.c* StringConstruct
+    public unsafe static std.String* StringConstruct
     (
-        std.c* this_,
+        std.String* this_,
         sbyte* _Ptr
     )
     {

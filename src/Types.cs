@@ -6,22 +6,22 @@ namespace std
     [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct _String_base { }
     [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct _DebugHeapTag_t { }
     [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct b { }
-    [StructLayout(LayoutKind.Sequential, Size = 28)] internal struct c { }
+    [StructLayout(LayoutKind.Sequential, Size = 28)] internal struct String { }
     [StructLayout(LayoutKind.Sequential, Size = 40)] internal struct logic_error { }
     [StructLayout(LayoutKind.Sequential, Size = 40)] internal struct runtime_error { }
     [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct _Timevec { }
     [StructLayout(LayoutKind.Sequential, Size = 28)] internal struct _DebugHeapString { }
     [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct locale { }
-    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct bd { }
-    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct be { }
-    [StructLayout(LayoutKind.Sequential, Size = 28)] internal struct bf { }
-    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct bg { }
-    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct bh { }
-    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct bi { }
-    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct bj { }
-    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct o { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct l { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct m { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct Allocator { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct DebugAllocator { }
+    [StructLayout(LayoutKind.Sequential, Size = 28)] internal struct DebugString { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct Vector { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct StringVal { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct DebugStringVal { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct VectorVal { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct UintAllocator { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct Iterator { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct ConstIterator { }
     [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct _Nonscalar_ptr_iterator_tag { }
 }
 

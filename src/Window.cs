@@ -124,12 +124,12 @@ internal partial class Module
             case 15:
             {
                 tagPAINTSTRUCT ps;
-                std.l it;
-                std.l end;
+                std.Iterator it;
+                std.Iterator end;
                 BeginPaint(hWnd, &ps);
                 glClear(16640u);
-                VectorEnd((std.bg*)((nint)Model + (nint)80), &end);
-                for (VectorBegin((std.bg*)((nint)Model + (nint)80), &it); IteratorNotEquals(&it, &end); IteratorIncrement(&it))
+                VectorEnd((std.Vector*)((nint)Model + (nint)80), &end);
+                for (VectorBegin((std.Vector*)((nint)Model + (nint)80), &it); IteratorNotEquals(&it, &end); IteratorIncrement(&it))
                 {
                     TmPartAutomatDraw((TmPartAutomat*)(*IteratorValue(&it)));
                 }
@@ -188,9 +188,9 @@ internal partial class Module
         uint n
     )
     {
-        std.l it;
-        std.l end;
-        std.bg* parts = (std.bg*)((nint)this_ + (nint)80);
+        std.Iterator it;
+        std.Iterator end;
+        std.Vector* parts = (std.Vector*)((nint)this_ + (nint)80);
         VectorEnd(parts, &end);
         for (VectorBegin(parts, &it); IteratorNotEquals(&it, &end); IteratorIncrement(&it))
         {

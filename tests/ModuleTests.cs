@@ -6,7 +6,7 @@ public unsafe class ModuleTests
 {
     private static sbyte* Text(string text) => Module.Literal(text);
 
-    private static string Read(std.c* s) => new string(Module.StringCStr(s));
+    private static string Read(std.String* s) => new string(Module.StringCStr(s));
 
     // Two parts: "wheel" (a GL_LINE_LOOP square that moves out by 50 on x) and "door" (one GL_LINES edge).
     internal static string WriteModel()
@@ -42,14 +42,14 @@ public unsafe class ModuleTests
         return File.ReadAllText(log);
     }
 
-    private uint PartCount() => Module.VectorSize((std.bg*)((nint)model + 80));
+    private uint PartCount() => Module.VectorSize((std.Vector*)((nint)model + 80));
 
     private LoggedAutomat* Part(int i) => (LoggedAutomat*)(*(int*)(*(int*)((nint)model + 84) + 4 * i));
 
     [Fact]
     public void StringAssignsAppendsPastTheBufferAndErases()
     {
-        std.c s;
+        std.String s;
         Module.StringConstruct(&s, Text("abc"));
         Module.StringAppend(&s, Text("defghijklmnopqrstuvwxyz"));
         Assert.Equal("abcdefghijklmnopqrstuvwxyz", Read(&s));
@@ -80,7 +80,7 @@ public unsafe class ModuleTests
         string text = Load(path);
         Assert.Contains("loader: e1 load\nloader: x7 model loaded = 0\nloader: z8 load model\nwheel: start\ndoor: start\nloaded 2 parts from " + path + "\nloader: e1 end\n", text);
         Assert.Equal(2u, PartCount());
-        Assert.Equal("door", Read((std.c*)((nint)Part(1) + 16)));
+        Assert.Equal("door", Read((std.String*)((nint)Part(1) + 16)));
         Assert.Equal(-60f, *(float*)(*(int*)((nint)Part(1) + 80)));
         Assert.True(Module.TmLoaderAutomatCheckInput(loader, 7u));
     }
