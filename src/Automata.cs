@@ -42,12 +42,12 @@ internal partial class Module
         T[] items
     ) where T : unmanaged
     {
-        void* @return = @new((uint)(items.Length * sizeof(T)));
+        void* table = @new((uint)(items.Length * sizeof(T)));
         fixed (T* first = items)
         {
-            memcpy(@return, first, (uint)(items.Length * sizeof(T)));
+            memcpy(table, first, (uint)(items.Length * sizeof(T)));
         }
-        return (int)@return;
+        return (int)table;
     }
 
     public static int TmModelAutomatTransitions()

@@ -624,8 +624,7 @@ internal partial class Module
         void* _Where
     )
     {
-        void* @return = _Where;
-        return @return;
+        return _Where;
     }
 
     public unsafe static void AssignChar
@@ -642,8 +641,7 @@ internal partial class Module
         sbyte* _First
     )
     {
-        uint @return = strlen(_First);
-        return @return;
+        return strlen(_First);
     }
 
     public unsafe static sbyte* CopyChars
@@ -653,8 +651,7 @@ internal partial class Module
         uint _Count
     )
     {
-        void* @return = memcpy(_First1, _First2, _Count);
-        return (sbyte*)@return;
+        return (sbyte*)memcpy(_First1, _First2, _Count);
     }
 
     public unsafe static sbyte* MoveChars
@@ -664,8 +661,7 @@ internal partial class Module
         uint _Count
     )
     {
-        void* @return = memmove(_First1, _First2, _Count);
-        return (sbyte*)@return;
+        return (sbyte*)memmove(_First1, _First2, _Count);
     }
 
     [System.Runtime.CompilerServices.SpecialName]
@@ -683,8 +679,7 @@ internal partial class Module
         std.logic_error* this_
     )
     {
-        sbyte* @return = StringCStr((std.String*)((nint)this_ + (nint)12));
-        return @return;
+        return StringCStr((std.String*)((nint)this_ + (nint)12));
     }
 
     public unsafe static sbyte* RuntimeErrorWhat
@@ -692,8 +687,7 @@ internal partial class Module
         std.runtime_error* this_
     )
     {
-        sbyte* @return = StringCStr((std.String*)((nint)this_ + (nint)12));
-        return @return;
+        return StringCStr((std.String*)((nint)this_ + (nint)12));
     }
 
     [System.Runtime.CompilerServices.SpecialName]
@@ -715,8 +709,7 @@ internal partial class Module
     {
         (*(int*)this_) = *(int*)_Right;
         (*(int*)_Right) = 0;
-        std._Timevec* @return = this_;
-        return @return;
+        return this_;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
@@ -765,8 +758,7 @@ internal partial class Module
         uint n
     )
     {
-        bool @return = false;
-        return @return;
+        return false;
     }
 
     public unsafe static void BaseAutomatDoAction
@@ -784,8 +776,7 @@ internal partial class Module
     {
         uint* tmp0 = (uint*)(*parr);
         (*(int*)parr) = (*(int*)parr) + 4;
-        int @return = (int)(*tmp0);
-        return @return;
+        return (int)(*tmp0);
     }
 
     public unsafe static sbyte get_char
@@ -795,8 +786,7 @@ internal partial class Module
     {
         sbyte* tmp0 = (sbyte*)(*parr);
         (*(int*)parr) = (*(int*)parr) + 1;
-        sbyte @return = (sbyte)(*tmp0);
-        return @return;
+        return *tmp0;
     }
 
     public unsafe static float get_flt
@@ -806,8 +796,7 @@ internal partial class Module
     {
         float* tmp0 = (float*)(*parr);
         (*(int*)parr) = (*(int*)parr) + 4;
-        float @return = (float)(*tmp0);
-        return @return;
+        return *tmp0;
     }
 
     public unsafe static sbyte* get_str
@@ -825,8 +814,7 @@ internal partial class Module
         {
             (*(sbyte*)((nint)s + (int)i)) = get_char(parr);
         }
-        sbyte* @return = s;
-        return @return;
+        return s;
     }
 
     public unsafe static void TmLoaderAutomatDestroy(TmLoaderAutomat* this_)
@@ -1009,8 +997,7 @@ internal partial class Module
         std.String* _Right
     )
     {
-        std.String* @return = StringAssign(this_, _Right);
-        return @return;
+        return StringAssign(this_, _Right);
     }
 
     public unsafe static std.String* StringAssignOp
@@ -1019,8 +1006,7 @@ internal partial class Module
         sbyte* _Ptr
     )
     {
-        std.String* @return = StringAssign(this_, _Ptr);
-        return @return;
+        return StringAssign(this_, _Ptr);
     }
 
     public unsafe static std.String* StringAppendOp
@@ -1029,8 +1015,7 @@ internal partial class Module
         std.String* _Right
     )
     {
-        std.String* @return = StringAppend(this_, _Right);
-        return @return;
+        return StringAppend(this_, _Right);
     }
 
     public unsafe static std.String* StringAppendOp
@@ -1039,8 +1024,7 @@ internal partial class Module
         sbyte* _Ptr
     )
     {
-        std.String* @return = StringAppend(this_, _Ptr);
-        return @return;
+        return StringAppend(this_, _Ptr);
     }
 
     public unsafe static sbyte* StringCStr
@@ -1048,8 +1032,7 @@ internal partial class Module
         std.String* this_
     )
     {
-        sbyte* @return = StringConstPtr(this_);
-        return @return;
+        return StringConstPtr(this_);
     }
 
     public unsafe static uint StringSize
@@ -1057,8 +1040,7 @@ internal partial class Module
         std.String* this_
     )
     {
-        int @return = *(int*)((nint)this_ + (nint)20);
-        return (uint)@return;
+        return (uint)*(int*)((nint)this_ + (nint)20);
     }
 
     public unsafe static void DebugStringDestroy
@@ -1102,8 +1084,7 @@ internal partial class Module
         std.Vector* this_
     )
     {
-        uint @return = UintAllocatorMaxSize((std.UintAllocator*)this_);
-        return @return;
+        return UintAllocatorMaxSize((std.UintAllocator*)this_);
     }
 
     [System.Runtime.CompilerServices.SpecialName]
@@ -1123,8 +1104,7 @@ internal partial class Module
         std.String* _Right
     )
     {
-        std.String* @return = StringAppend(this_, _Right, 0u, StringNpos);
-        return @return;
+        return StringAppend(this_, _Right, 0u, StringNpos);
     }
 
     public unsafe static std.String* StringAppend
@@ -1133,8 +1113,7 @@ internal partial class Module
         sbyte* _Ptr
     )
     {
-        std.String* @return = StringAppend(this_, _Ptr, StringLength(_Ptr));
-        return @return;
+        return StringAppend(this_, _Ptr, StringLength(_Ptr));
     }
 
     public unsafe static std.String* StringAssign
@@ -1143,8 +1122,7 @@ internal partial class Module
         std.String* _Right
     )
     {
-        std.String* @return = StringAssign(this_, _Right, 0u, StringNpos);
-        return @return;
+        return StringAssign(this_, _Right, 0u, StringNpos);
     }
 
     public unsafe static std.String* StringAssign
@@ -1177,8 +1155,7 @@ internal partial class Module
                 StringSetSize(this_, n);
             }
         }
-        std.String* @return = this_;
-        return @return;
+        return this_;
     }
 
     public unsafe static std.String* StringAssign
@@ -1187,8 +1164,7 @@ internal partial class Module
         sbyte* _Ptr
     )
     {
-        std.String* @return = StringAssign(this_, _Ptr, StringLength(_Ptr));
-        return @return;
+        return StringAssign(this_, _Ptr, StringLength(_Ptr));
     }
 
     public unsafe static sbyte* StringConstPtr
@@ -1282,8 +1258,7 @@ internal partial class Module
                 DebugStringSetSize(this_, n);
             }
         }
-        std.DebugString* @return = this_;
-        return @return;
+        return this_;
     }
 
     public unsafe static sbyte* DebugStringConstPtr
@@ -1345,8 +1320,7 @@ internal partial class Module
         void* hint
     )
     {
-        uint* @return = Allocate(_Count, (uint*)null);
-        return @return;
+        return Allocate(_Count, (uint*)null);
     }
 
     public unsafe static void UintDeallocate
@@ -1374,8 +1348,7 @@ internal partial class Module
         {
             tmp1 = (uint)1u;
         }
-        uint @return = (uint)tmp1;
-        return @return;
+        return tmp1;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -1507,8 +1480,7 @@ internal partial class Module
                 StringSetSize(this_, n);
             }
         }
-        std.String* @return = this_;
-        return @return;
+        return this_;
     }
 
     public unsafe static std.String* StringErase
@@ -1535,8 +1507,7 @@ internal partial class Module
                 StringSetSize(this_, n);
             }
         }
-        std.String* @return = this_;
-        return @return;
+        return this_;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -1632,8 +1603,7 @@ internal partial class Module
                 DebugStringSetSize(this_, n);
             }
         }
-        std.DebugString* @return = this_;
-        return @return;
+        return this_;
     }
 
     public unsafe static uint DebugStringSize
@@ -1641,8 +1611,7 @@ internal partial class Module
         std.DebugString* this_
     )
     {
-        int @return = *(int*)((nint)this_ + (nint)20);
-        return (uint)@return;
+        return (uint)*(int*)((nint)this_ + (nint)20);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -1787,8 +1756,7 @@ internal partial class Module
         void* hint
     )
     {
-        sbyte* @return = Allocate(_Count, (sbyte*)null);
-        return @return;
+        return Allocate(_Count, (sbyte*)null);
     }
 
     public unsafe static uint AllocatorMaxSize
@@ -1806,8 +1774,7 @@ internal partial class Module
         {
             tmp1 = (uint)1u;
         }
-        uint @return = (uint)tmp1;
-        return @return;
+        return tmp1;
     }
 
     public unsafe static uint* Allocate
@@ -1816,8 +1783,7 @@ internal partial class Module
         uint* typeHint
     )
     {
-        void* @return = @new(_Count * (uint)4);
-        return (uint*)@return;
+        return (uint*)@new(_Count * (uint)4);
     }
 
     public unsafe static uint* VectorUninitializedCopy
@@ -1828,8 +1794,7 @@ internal partial class Module
         uint* _Ptr
     )
     {
-        uint* @return = UninitializedCopy(_First, _Last, _Ptr, (std.UintAllocator*)this_);
-        return @return;
+        return UninitializedCopy(_First, _Last, _Ptr, (std.UintAllocator*)this_);
     }
 
     public unsafe static void DebugFree
@@ -1849,8 +1814,7 @@ internal partial class Module
         sbyte* typeHint
     )
     {
-        void* @return = @new(_Count);
-        return (sbyte*)@return;
+        return (sbyte*)@new(_Count);
     }
 
     public unsafe static std._Nonscalar_ptr_iterator_tag PtrCategory
@@ -1860,8 +1824,7 @@ internal partial class Module
     )
     {
         std._Nonscalar_ptr_iterator_tag x = default(std._Nonscalar_ptr_iterator_tag);
-        std._Nonscalar_ptr_iterator_tag @return = x;
-        return @return;
+        return x;
     }
 
     public unsafe static std._Nonscalar_ptr_iterator_tag PtrCategory
@@ -1871,8 +1834,7 @@ internal partial class Module
     )
     {
         std._Nonscalar_ptr_iterator_tag x = default(std._Nonscalar_ptr_iterator_tag);
-        std._Nonscalar_ptr_iterator_tag @return = x;
-        return @return;
+        return x;
     }
 
     public unsafe static void DestroyRange
@@ -1924,8 +1886,7 @@ internal partial class Module
     )
     {
         (*(int*)this_) = (*(int*)this_) + 4;
-        std.Iterator* @return = this_;
-        return @return;
+        return this_;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]

@@ -33,10 +33,10 @@ internal partial class Module
     )
     {
         sbyte* literal = Literal(text);
-        sbyte* @return = (sbyte*)NewArray(StringLength(literal) + 1u);
-        CopyChars(@return, literal, StringLength(literal) + 1u);
+        sbyte* copy = (sbyte*)NewArray(StringLength(literal) + 1u);
+        CopyChars(copy, literal, StringLength(literal) + 1u);
         System.Runtime.InteropServices.Marshal.FreeHGlobal((nint)literal);
-        return @return;
+        return copy;
     }
 
     public unsafe static int WinMain
