@@ -832,7 +832,7 @@ internal partial class Module
         sbyte tmp0;
         if (n != 7u)
         {
-            tmp0 = (sbyte)0;
+            tmp0 = 0;
         }
         else
         {
@@ -847,8 +847,7 @@ internal partial class Module
         uint n
     )
     {
-        uint dispatch0 = (uint)n;
-        switch (dispatch0)
+        switch (n)
         {
             case 8:
             {
@@ -876,8 +875,7 @@ internal partial class Module
         TmModelEvent* E;
         sbyte tmp1;
         E = (TmModelEvent*)((*(int*)((nint)this_ + (nint)12)));
-        uint dispatch0 = (uint)n;
-        switch (dispatch0)
+        switch (n)
         {
             case 0:
             {
@@ -961,7 +959,7 @@ internal partial class Module
 
             default:
             {
-                tmp1 = (sbyte)0; break;
+                tmp1 = 0; break;
             }
         }
         return tmp1 != 0;
@@ -1070,7 +1068,7 @@ internal partial class Module
         int tmp1;
         if (*(int*)((nint)this_ + (nint)4) == 0)
         {
-            tmp1 = (int)(uint)0;
+            tmp1 = 0;
         }
         else
         {
@@ -1151,7 +1149,7 @@ internal partial class Module
         {
             if (StringGrow(this_, n, true))
             {
-                CopyChars((sbyte*)(StringPtr(this_)), (sbyte*)((nint)StringConstPtr(_Right) + (int)_Roff), n);
+                CopyChars(StringPtr(this_), (sbyte*)((nint)StringConstPtr(_Right) + (int)_Roff), n);
                 StringSetSize(this_, n);
             }
         }
@@ -1254,7 +1252,7 @@ internal partial class Module
         {
             if (DebugStringGrow(this_, n, true))
             {
-                CopyChars((sbyte*)(DebugStringPtr(this_)), (sbyte*)((nint)DebugStringConstPtr(_Right) + (int)_Roff), n);
+                CopyChars(DebugStringPtr(this_), (sbyte*)((nint)DebugStringConstPtr(_Right) + (int)_Roff), n);
                 DebugStringSetSize(this_, n);
             }
         }
@@ -1338,15 +1336,15 @@ internal partial class Module
         std.UintAllocator* this_
     )
     {
-        uint tmp0 = (uint)(1073741823u);
+        uint tmp0 = 1073741823u;
         uint tmp1;
         if (0u < tmp0)
         {
-            tmp1 = (uint)tmp0;
+            tmp1 = tmp0;
         }
         else
         {
-            tmp1 = (uint)1u;
+            tmp1 = 1u;
         }
         return tmp1;
     }
@@ -1364,7 +1362,7 @@ internal partial class Module
         sbyte tmp3;
         if ((uint)0u == _Capacity)
         {
-            tmp3 = (sbyte)0;
+            tmp3 = 0;
         }
         else
         {
@@ -1378,7 +1376,7 @@ internal partial class Module
                 (*(int*)((nint)this_ + (nint)8)) = (*(int*)((nint)this_ + (nint)4));
                 (*(int*)((nint)this_ + (nint)12)) = ((*(int*)((nint)this_ + (nint)4)) + (int)((int)_Capacity * (int)4));
             }
-            tmp3 = (sbyte)1;
+            tmp3 = 1;
         }
         return tmp3 != 0;
     }
@@ -1426,7 +1424,7 @@ internal partial class Module
         std.ConstIterator* _Iter
     )
     {
-        (*(int*)this_) = ((int)(IteratorBase(_Iter)));
+        (*(int*)this_) = (int)IteratorBase(_Iter);
         return this_;
     }
 
@@ -1446,7 +1444,7 @@ internal partial class Module
         uint* _Ptr
     )
     {
-        (*(int*)this_) = ((int)(_Ptr));
+        (*(int*)this_) = (int)_Ptr;
         return this_;
     }
 
@@ -1473,7 +1471,7 @@ internal partial class Module
         }
         if (0u < _Count)
         {
-            n = (uint)(((uint)(*(int*)((nint)this_ + (nint)20)))) + _Count;
+            n = (uint)(*(int*)((nint)this_ + (nint)20)) + _Count;
             if (StringGrow(this_, n, false))
             {
                 CopyChars((sbyte*)((nint)StringPtr(this_) + (int)((uint)(*(int*)((nint)this_ + (nint)20)))), (sbyte*)((nint)StringConstPtr(_Right) + (int)_Roff), _Count);
@@ -1494,14 +1492,14 @@ internal partial class Module
         {
             ThrowOutOfRange((std._String_base*)this_);
         }
-        if ((uint)((uint)(*(int*)((nint)this_ + (nint)20))) - _Off < _Count)
+        if ((uint)(*(int*)((nint)this_ + (nint)20)) - _Off < _Count)
         {
-            _Count = (uint)(((uint)(*(int*)((nint)this_ + (nint)20)))) - _Off;
+            _Count = (uint)(*(int*)((nint)this_ + (nint)20)) - _Off;
         }
         if (0u < _Count)
         {
-            MoveChars((sbyte*)((nint)StringPtr(this_) + (int)_Off), (sbyte*)((nint)StringPtr(this_) + (int)_Off + (int)_Count), (uint)(((uint)(*(int*)((nint)this_ + (nint)20)))) - _Off - _Count);
-            uint n = (uint)(((uint)(*(int*)((nint)this_ + (nint)20)))) - _Count;
+            MoveChars((sbyte*)((nint)StringPtr(this_) + (int)_Off), (sbyte*)((nint)StringPtr(this_) + (int)_Off + (int)_Count), (uint)(*(int*)((nint)this_ + (nint)20)) - _Off - _Count);
+            uint n = (uint)(*(int*)((nint)this_ + (nint)20)) - _Count;
             if (StringGrow(this_, n, false))
             {
                 StringSetSize(this_, n);
@@ -1527,11 +1525,11 @@ internal partial class Module
             uint n;
             if (_Trim)
             {
-                n = (uint)0u;
+                n = 0u;
             }
             else
             {
-                n = (uint)(((uint)(*(int*)((nint)this_ + (nint)20))));
+                n = (uint)(*(int*)((nint)this_ + (nint)20));
             }
             StringReallocate(this_, _Newsize, n);
         }
@@ -1590,14 +1588,14 @@ internal partial class Module
         {
             ThrowOutOfRange((std._String_base*)this_);
         }
-        if ((uint)((uint)(*(int*)((nint)this_ + (nint)20))) - _Off < _Count)
+        if ((uint)(*(int*)((nint)this_ + (nint)20)) - _Off < _Count)
         {
-            _Count = (uint)(((uint)(*(int*)((nint)this_ + (nint)20)))) - _Off;
+            _Count = (uint)(*(int*)((nint)this_ + (nint)20)) - _Off;
         }
         if (0u < _Count)
         {
-            MoveChars((sbyte*)((nint)DebugStringPtr(this_) + (int)_Off), (sbyte*)((nint)DebugStringPtr(this_) + (int)_Off + (int)_Count), (uint)(((uint)(*(int*)((nint)this_ + (nint)20)))) - _Off - _Count);
-            uint n = (uint)(((uint)(*(int*)((nint)this_ + (nint)20)))) - _Count;
+            MoveChars((sbyte*)((nint)DebugStringPtr(this_) + (int)_Off), (sbyte*)((nint)DebugStringPtr(this_) + (int)_Off + (int)_Count), (uint)(*(int*)((nint)this_ + (nint)20)) - _Off - _Count);
+            uint n = (uint)(*(int*)((nint)this_ + (nint)20)) - _Count;
             if (DebugStringGrow(this_, n, false))
             {
                 DebugStringSetSize(this_, n);
@@ -1631,11 +1629,11 @@ internal partial class Module
             uint n;
             if (_Trim)
             {
-                n = (uint)0u;
+                n = 0u;
             }
             else
             {
-                n = (uint)(((uint)(*(int*)((nint)this_ + (nint)20))));
+                n = (uint)(*(int*)((nint)this_ + (nint)20));
             }
             DebugStringReallocate(this_, _Newsize, n);
         }
@@ -1703,7 +1701,7 @@ internal partial class Module
         int tmp1;
         if (tmp0 <= (uint)1)
         {
-            tmp1 = (int)1;
+            tmp1 = 1;
         }
         else
         {
@@ -1722,11 +1720,11 @@ internal partial class Module
         int tmp0;
         if ((nuint)(nint)StringPtr(this_) <= (nuint)_Ptr && (nuint)_Ptr < (nuint)((nint)StringPtr(this_) + (int)(*(int*)((nint)this_ + (nint)20))))
         {
-            tmp0 = (int)1;
+            tmp0 = 1;
         }
         else
         {
-            tmp0 = (int)0;
+            tmp0 = 0;
         }
         return tmp0 != 0;
     }
@@ -1740,7 +1738,7 @@ internal partial class Module
         int tmp1;
         if (tmp0 <= (uint)1)
         {
-            tmp1 = (int)1;
+            tmp1 = 1;
         }
         else
         {
@@ -1764,15 +1762,15 @@ internal partial class Module
         std.Allocator* this_
     )
     {
-        uint tmp0 = (uint)(uint.MaxValue);
+        uint tmp0 = uint.MaxValue;
         uint tmp1;
         if (0u < tmp0)
         {
-            tmp1 = (uint)tmp0;
+            tmp1 = tmp0;
         }
         else
         {
-            tmp1 = (uint)1u;
+            tmp1 = 1u;
         }
         return tmp1;
     }
